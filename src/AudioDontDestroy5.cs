@@ -1,0 +1,19 @@
+using System;
+
+[Serializable]
+public class AudioDontDestroy5 : UnityEngine.MonoBehaviour
+{
+	public virtual void Update()
+	{
+		// Runs every frame: kept across scene loads while level 5 is loaded, destroyed under any
+		// other level.
+		if (UnityEngine.Application.loadedLevel != 5)
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+		}
+		if (UnityEngine.Application.loadedLevel == 5)
+		{
+			UnityEngine.Object.DontDestroyOnLoad(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+		}
+	}
+}

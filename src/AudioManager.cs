@@ -1,0 +1,23 @@
+using System;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class AudioManager : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform Audio1;
+	public UnityEngine.Transform Audio2;
+	public UnityEngine.Transform Audio3;
+	public virtual void Awake()
+	{
+		UnityEngine.Object.DontDestroyOnLoad(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+	}
+	public virtual void Update()
+	{
+		// Kept across loads from Awake; outside level 2, Audio2 is passed to Destroy every frame.
+		if (UnityEngine.Application.loadedLevel != 2)
+		{
+			UnityEngine.MonoBehaviour.print(((object)"NOT2"));
+			UnityEngine.Object.Destroy(this.Audio2);
+		}
+	}
+}

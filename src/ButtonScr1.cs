@@ -1,0 +1,14 @@
+using System;
+
+[Serializable]
+public class ButtonScr1 : UnityEngine.MonoBehaviour
+{
+	/// <summary>
+	/// Each call shifts this object one unit along its local x axis.
+	/// </summary>
+	public virtual void onMouseDown()
+	{
+		UnityEngine.MonoBehaviour.print(((object)"MOUSE"));
+		((UnityEngine.Component)this).transform.Translate(((float)1), ((float)0), ((float)0));
+	}
+}

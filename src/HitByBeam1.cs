@@ -1,0 +1,33 @@
+using System;
+
+[Serializable]
+public class HitByBeam1 : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject metalBeam6;
+	public UnityEngine.GameObject PlatformZeroG3;
+	public bool Fall;
+	public virtual void Start()
+	{
+		this.metalBeam6 = UnityEngine.GameObject.Find("metalBeam6");
+		this.PlatformZeroG3 = UnityEngine.GameObject.Find("PlatformZeroG3");
+	}
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	{
+		// Once metalBeam6 enters, PlatformZeroG3 gets gravity and Update also moves it down 2
+		// units per second locally; Fall is never reset here.
+		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "metalBeam6")
+		{
+			UnityEngine.MonoBehaviour.print(((object)"HIT"));
+			this.PlatformZeroG3.rigidbody.useGravity = true;
+			this.Fall = true;
+		}
+	}
+	public virtual void Update()
+	{
+		bool value = true;
+		if (this.Fall == value)
+		{
+			this.PlatformZeroG3.transform.Translate(((float)0), ((float)(-2) * UnityEngine.Time.deltaTime), ((float)0));
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MenuLevelScr1 : MonoBehaviour {
+	public MenuLevelScr1() {
+	}
+	public virtual void Awake() {
+		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
+	}
+
+	public virtual void OnGUI() {
+		// This goes back to scene 0, the splash, not the menu.
+		if (GUI.Button(new Rect((float)670, (float)20, (float)100, (float)30), "RESTART")) Application.LoadLevel(0);
+	}
+
+	public virtual void Main() {
+	}
+}
