@@ -152,13 +152,9 @@ namespace UnityEngine
 
 		public Animation animation => owner.animation;
 
-		public string tag => owner.tag;
-
 		public bool CompareTag(string tag) => owner.CompareTag(tag);
 
 		public Component GetComponent(Type type) => owner.GetComponent(type);
-
-		public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
 	}
 
 	public class Behaviour : Component

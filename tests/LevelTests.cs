@@ -196,14 +196,14 @@ public class LevelTests : Build
 		Host.Frame(3);
 		Assert.Equal(0.2f, press.transform.position.x, 4);
 		Assert.Equal(0.6f, hold.transform.position.x, 4);
-		Assert.Equal(-Math.Sin(3 * Math.PI / 180), (turn.transform.rotation * Vector3.forward).x, 4);
+		Assert.Equal(-Math.Sin(3 * Math.PI / 180), (turn.transform.rotation * new Vector3(0, 0, 1)).x, 4);
 		Assert.Equal(Math.Sin(3 * Math.PI / 180), (spin.transform.rotation * new Vector3(1, 0, 0)).y, 4);
 		Host.Release(KeyCode.RightArrow);
 		Host.Hold(KeyCode.DownArrow);
 		Host.Hold(KeyCode.Space);
 		Host.Frame(2);
 		Assert.Equal(-0.4f, hold.transform.position.z, 4);
-		Assert.Equal(Math.Sin(2 * Math.PI / 180), (turn.transform.rotation * Vector3.forward).y, 4);
+		Assert.Equal(Math.Sin(2 * Math.PI / 180), (turn.transform.rotation * new Vector3(0, 0, 1)).y, 4);
 		Assert.Equal(Math.Sin(3 * Math.PI / 180), (spin.transform.rotation * new Vector3(1, 0, 0)).y, 4);
 	}
 
@@ -241,10 +241,10 @@ public class LevelTests : Build
 		snap.GetComponent<SmoothLookAt>().smooth = false;
 		Host.Frame();
 		Assert.True(smooth.rigidbody.freezeRotation);
-		Assert.Equal(1f, (snap.transform.rotation * Vector3.forward).x, 4);
-		Assert.Equal(Math.Sin(0.12 * Math.PI / 2), (smooth.transform.rotation * Vector3.forward).x, 4);
+		Assert.Equal(1f, (snap.transform.rotation * new Vector3(0, 0, 1)).x, 4);
+		Assert.Equal(Math.Sin(0.12 * Math.PI / 2), (smooth.transform.rotation * new Vector3(0, 0, 1)).x, 4);
 		Host.Frame(100);
-		Assert.Equal(1f, (smooth.transform.rotation * Vector3.forward).x, 4);
+		Assert.Equal(1f, (smooth.transform.rotation * new Vector3(0, 0, 1)).x, 4);
 	}
 
 	[Fact]
