@@ -7,12 +7,10 @@ using Xunit;
 /// <summary>Jobs 1 to 8: splash, level menu, locks, level buttons, music, textures, portal, restart.</summary>
 public class FrontEndTests : Build
 {
+	public static TheoryData<Type> Controllers = new TheoryData<Type> { typeof(MainScript1), typeof(MainScript2), typeof(MainScript3), typeof(MainScript4), typeof(MenuScr1) };
+
 	[Theory]
-	[InlineData(typeof(MainScript1))]
-	[InlineData(typeof(MainScript2))]
-	[InlineData(typeof(MainScript3))]
-	[InlineData(typeof(MainScript4))]
-	[InlineData(typeof(MenuScr1))]
+	[MemberData(nameof(Controllers))]
 	public void Splash_loads_the_menu_once_after_200_frames(Type type)
 	{
 		int menuLoads = 0;
@@ -84,11 +82,7 @@ public class FrontEndTests : Build
 	}
 
 	[Theory]
-	[InlineData(typeof(MainScript1))]
-	[InlineData(typeof(MainScript2))]
-	[InlineData(typeof(MainScript3))]
-	[InlineData(typeof(MainScript4))]
-	[InlineData(typeof(MenuScr1))]
+	[MemberData(nameof(Controllers))]
 	public void Level_buttons_restart_the_level_and_go_to_the_menu(Type type)
 	{
 		int loads = 0;
