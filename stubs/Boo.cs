@@ -15,8 +15,13 @@ namespace Boo.Lang.Runtime
 		{
 			Type type = target.GetType();
 			FieldInfo field = type.GetField(name, Members);
-			if (field != null) field.SetValue(target, Coerce(value, field.FieldType));
-			else type.GetProperty(name, Members).SetValue(target, Coerce(value, type.GetProperty(name, Members).PropertyType));
+			if (field != null)
+			{
+				field.SetValue(target, Coerce(value, field.FieldType));
+				return;
+			}
+			PropertyInfo property = type.GetProperty(name, Members);
+			property.SetValue(target, Coerce(value, property.PropertyType));
 		}
 
 		public static object Coerce(object value, Type toType) =>

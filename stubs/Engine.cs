@@ -79,7 +79,7 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, Texture image) => Button(position, Name(image));
 
-		public static bool Button(Rect position, Texture image, string style) => Button(position, Name(image));
+		public static bool Button(Rect position, Texture image, string style) => Button(position, image);
 	}
 
 	public class GUILayoutOption
