@@ -122,11 +122,11 @@ public class MainScript4 : MonoBehaviour {
 			delay = checked(delay - 1);
 			if (delay == 0) Application.LoadLevel(1);
 		}
-		// Unlike MainScript3, this has no +1, so enableLevels equals the highest scene visited.
-		// Button n needs enableLevels >= n+2, so level n unlocks once the player has entered scene
-		// n+1, the scene of level n. For example, visiting scene 4 (level 3) makes the level 2
-		// button, which needs 4, active.
-		if (enableLevels <= Application.loadedLevel) enableLevels = Application.loadedLevel;
+		// As in MainScript3, enableLevels is one past the highest scene visited. Button n needs
+		// enableLevels >= n+1, so level n+1 unlocks once the player has entered scene n+1, the
+		// scene of level n. For example, visiting scene 3 (level 2) makes the level 3 button,
+		// which needs 4, active.
+		if (enableLevels <= Application.loadedLevel) enableLevels = checked(Application.loadedLevel + 1);
 		print(enableLevels);
 		if (Application.loadedLevel == 2 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio2, transform.position, transform.rotation);
@@ -188,58 +188,56 @@ public class MainScript4 : MonoBehaviour {
 		if (Application.loadedLevel == 1) {
 			if (GUI.Button(new Rect((float)150, (float)380, (float)48, (float)48), buttonLvl1, "label")) {
 				Application.LoadLevel(2);
-				// Decrementing oldLevel makes it differ from the target scene's index, so that
-				// scene's music and stat fire again even if the player picks the level they just
-				// left. For example, oldLevel 3 becomes 2, and loading scene 3 now triggers the
-				// branch.
-				oldLevel = checked(oldLevel - 1);
+				// Resetting oldLevel to its start value -1 makes it differ from every scene's index,
+				// so the picked scene's music and stat fire again, whichever level the player left.
+				oldLevel = -1;
 			}
 			// The && short-circuits, so a locked level's clickable button is never drawn. The
 			// greyed "b" texture is drawn in the same rect instead.
 			if (enableLevels >= 3 && GUI.Button(new Rect((float)200, (float)380, (float)48, (float)48), buttonLvl2, "label")) {
 				Application.LoadLevel(3);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			// This is display only. The click result is ignored, so a locked button does nothing.
 			if (enableLevels < 3) GUI.Button(new Rect((float)200, (float)380, (float)48, (float)48), buttonLvl2b, "label");
 			if (enableLevels >= 4 && GUI.Button(new Rect((float)250, (float)380, (float)48, (float)48), buttonLvl3, "label")) {
 				Application.LoadLevel(4);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 4) GUI.Button(new Rect((float)250, (float)380, (float)48, (float)48), buttonLvl3b, "label");
 			if (enableLevels >= 5 && GUI.Button(new Rect((float)300, (float)380, (float)48, (float)48), buttonLvl4, "label")) {
 				Application.LoadLevel(5);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 5) GUI.Button(new Rect((float)300, (float)380, (float)48, (float)48), buttonLvl4b, "label");
 			if (enableLevels >= 6 && GUI.Button(new Rect((float)350, (float)380, (float)48, (float)48), buttonLvl5, "label")) {
 				Application.LoadLevel(6);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 6) GUI.Button(new Rect((float)350, (float)380, (float)48, (float)48), buttonLvl5b, "label");
 			if (enableLevels >= 7 && GUI.Button(new Rect((float)400, (float)380, (float)48, (float)48), buttonLvl6, "label")) {
 				Application.LoadLevel(7);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 7) GUI.Button(new Rect((float)400, (float)380, (float)48, (float)48), buttonLvl6b, "label");
 			if (enableLevels >= 8 && GUI.Button(new Rect((float)450, (float)380, (float)48, (float)48), buttonLvl7, "label")) {
 				Application.LoadLevel(8);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 8) GUI.Button(new Rect((float)450, (float)380, (float)48, (float)48), buttonLvl7b, "label");
 			if (enableLevels >= 9 && GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl8, "label")) {
 				Application.LoadLevel(9);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 9) GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl8b, "label");
 			if (enableLevels >= 10 && GUI.Button(new Rect((float)550, (float)380, (float)48, (float)48), buttonLvl9, "label")) {
 				Application.LoadLevel(10);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 10) GUI.Button(new Rect((float)550, (float)380, (float)48, (float)48), buttonLvl9b, "label");
 			if (enableLevels >= 11 && GUI.Button(new Rect((float)600, (float)380, (float)48, (float)48), buttonLvl10, "label")) {
 				Application.LoadLevel(11);
-				oldLevel = checked(oldLevel - 1);
+				oldLevel = -1;
 			}
 			if (enableLevels < 11) GUI.Button(new Rect((float)600, (float)380, (float)48, (float)48), buttonLvl10b, "label");
 		}

@@ -57,7 +57,7 @@ public class FrontEndTests : Build
 	}
 
 	[Fact]
-	public void MainScript4_opens_a_level_once_its_scene_is_entered_and_a_pick_replays_it()
+	public void MainScript4_opens_level_n_plus_1_once_level_n_is_entered_and_each_pick_replays_music_and_stat()
 	{
 		Controller(typeof(MainScript4));
 		Host.Load(1);
@@ -68,17 +68,21 @@ public class FrontEndTests : Build
 		Host.Frame();
 		Assert.Equal(1, Application.loadedLevel);
 
-		Host.Load(3);
-		Host.Frame();
-		Host.Click(780, 30);
-		Host.Frame(2);
-		Assert.Contains("Button buttonLvl2 (200, 380, 48, 48)", Host.Screen);
-		Assert.Contains("Button buttonLvl3b (250, 380, 48, 48)", Host.Screen);
-		Host.Click(210, 390);
-		Host.Frame(2);
-		Assert.Equal(3, Application.loadedLevel);
-		Assert.Equal(2, Host.PageCalls.Count(call => call == "kongregate.stats.submit(\"LevelCompleted\", 2)"));
-		Assert.Single(Host.Objects, o => o.name == "Music3(Clone)");
+		foreach (int level in new[] { 1, 2, 1 })
+		{
+			Host.Click(110 + 50 * level, 390);
+			Host.Frame(2);
+			Assert.Equal(level + 1, Application.loadedLevel);
+			Assert.Single(Host.Objects, o => o.name.StartsWith("Music"));
+			Assert.Single(Host.Objects, o => o.name == $"Music{level + 1}(Clone)");
+			Assert.Equal($"kongregate.stats.submit(\"LevelCompleted\", {level})", Host.PageCalls.Last());
+			Host.Click(780, 30);
+			Host.Frame(2);
+			Assert.Contains($"Button buttonLvl{level + 1} ({150 + 50 * level}, 380, 48, 48)", Host.Screen);
+		}
+		Assert.Contains("Button buttonLvl3 (250, 380, 48, 48)", Host.Screen);
+		Assert.Contains("Button buttonLvl4b (300, 380, 48, 48)", Host.Screen);
+		Assert.Equal(3, Host.PageCalls.Count);
 	}
 
 	[Theory]
