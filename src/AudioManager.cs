@@ -13,11 +13,14 @@ public class AudioManager : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		// Kept across loads from Awake; outside level 2, Audio2 is passed to Destroy every frame.
+		// Kept across loads from Awake; outside level 2, Audio2's object is destroyed while it is there.
 		if (UnityEngine.Application.loadedLevel != 2)
 		{
 			UnityEngine.MonoBehaviour.print(((object)"NOT2"));
-			UnityEngine.Object.Destroy(this.Audio2);
+			if (this.Audio2)
+			{
+				UnityEngine.Object.Destroy(((UnityEngine.Component)this.Audio2).gameObject);
+			}
 		}
 	}
 }

@@ -30,10 +30,11 @@ namespace UnityEngine
 
 		internal static GameObject Owner(Object o) => o as GameObject ?? (o as Component)?.gameObject;
 
-		/// <summary>Removes the object's game object at the end of the frame.</summary>
+		/// <summary>Removes the object's game object at the end of the frame; a Transform is refused, as in Unity.</summary>
 		public static void Destroy(Object o)
 		{
-			if (o) Host.doomed.Add(Owner(o));
+			if (o is Transform) Console.WriteLine("Can't destroy Transform component of '" + o.name + "'. Destroying the transform component is not allowed.");
+			else if (o) Host.doomed.Add(Owner(o));
 		}
 
 		public static void DontDestroyOnLoad(Object o)
@@ -140,7 +141,8 @@ namespace UnityEngine
 
 		public override string name { get => owner.name; set => owner.name = value; }
 
-		public GameObject gameObject => owner;
+		/// <summary>As in Unity, reaching the object of a destroyed component throws.</summary>
+		public GameObject gameObject => Dead ? throw new MissingReferenceException() : owner;
 
 		public Transform transform => owner.transform;
 
@@ -155,6 +157,10 @@ namespace UnityEngine
 		public bool CompareTag(string tag) => owner.CompareTag(tag);
 
 		public Component GetComponent(Type type) => owner.GetComponent(type);
+	}
+
+	public class MissingReferenceException : Exception
+	{
 	}
 
 	public class Behaviour : Component

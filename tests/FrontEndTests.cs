@@ -158,7 +158,7 @@ public class FrontEndTests : Build
 		Host.Frame();
 		Assert.True(music);
 		Host.Load(3);
-		Host.Frame();
+		Host.Frame(2);
 		Assert.True(manager);
 		Assert.False(music);
 	}
