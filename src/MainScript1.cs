@@ -69,6 +69,11 @@ public class MainScript1 : MonoBehaviour
 				Application.LoadLevel(1);
 			}
 		}
+		// Back on the menu, oldLevel returns to its start value, so the level picked next spawns its music.
+		if (Application.loadedLevel == 1)
+		{
+			oldLevel = -1;
+		}
 		// Tracks the highest scene reached plus one; it is never read here.
 		if (enableLevels <= Application.loadedLevel)
 		{

@@ -84,6 +84,11 @@ public class MainScript2 : MonoBehaviour
 				Application.LoadLevel(1);
 			}
 		}
+		// Back on the menu, oldLevel returns to its start value, so the level picked next spawns its music.
+		if (Application.loadedLevel == 1)
+		{
+			oldLevel = -1;
+		}
 		if (enableLevels <= Application.loadedLevel)
 		{
 			enableLevels = Application.loadedLevel + 1;

@@ -92,6 +92,8 @@ public class MainScript3 : MonoBehaviour {
 			delay = checked(delay - 1);
 			if (delay == 0) Application.LoadLevel(1);
 		}
+		// Back on the menu, oldLevel returns to its start value, so the level picked next spawns its music.
+		if (Application.loadedLevel == 1) oldLevel = -1;
 		// Keeps enableLevels at one past the highest scene seen, for example 6 after entering
 		// scene 5. Nothing in this class reads it to lock buttons.
 		if (enableLevels <= Application.loadedLevel) enableLevels = checked(Application.loadedLevel + 1);

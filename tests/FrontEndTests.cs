@@ -123,6 +123,11 @@ public class FrontEndTests : Build
 		Host.Click(780, 30);
 		Host.Frame(2);
 		Assert.DoesNotContain(Host.Objects, o => o.name.StartsWith("Music"));
+		Host.Click(160 + 50 * (scene - 2), 390);
+		Host.Frame(2);
+		Assert.Single(Host.Objects, o => o.name == $"Music{scene}(Clone)");
+		Host.Click(780, 30);
+		Host.Frame(2);
 		int other = scene == 2 ? 3 : 2;
 		Host.Load(other);
 		Host.Frame(2);
