@@ -8,7 +8,7 @@ public class KeyControl2 : MonoBehaviour
 	/// Each held arrow moves 0.2 units per frame in local space, so speed depends on frame rate;
 	/// opposite keys held together cancel out.
 	/// </summary>
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		if (Input.GetKey(KeyCode.LeftArrow))
 		{

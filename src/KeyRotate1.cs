@@ -16,7 +16,7 @@ public class KeyRotate1 : MonoBehaviour
 	/// Rotates by speed degrees per frame; left and right turn about the local Y axis, up and down
 	/// about X.
 	/// </summary>
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		if (Input.GetKey(KeyCode.LeftArrow))
 		{

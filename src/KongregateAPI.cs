@@ -44,7 +44,7 @@ public class KongregateAPI : MonoBehaviour
 		gameAuthToken = userInfo[2];
 	}
 
-	public virtual new void OnGUI()
+	public virtual void OnGUI()
 	{
 		if (debugmode)
 		{
@@ -83,7 +83,7 @@ public class KongregateAPI : MonoBehaviour
 	/// The call names this object and method, so the object must be named KongregateAPI and survive
 	/// loads to get the reply.
 	/// </summary>
-	public virtual new void Awake()
+	public virtual void Awake()
 	{
 		DontDestroyOnLoad(this);
 		Application.ExternalEval("if(typeof(kongregateUnitySupport) != 'undefined'){" + " kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');" + "}");

@@ -27,7 +27,7 @@ public class LeverSwitchScr : MonoBehaviour
 	/// Each Find looks up an exact scene name; a missing object leaves null and the trigger
 	/// handlers then throw.
 	/// </summary>
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		Valve = GameObject.Find("Valve");
 		Steam1Switch = GameObject.Find("Steam1Switch");
@@ -44,7 +44,7 @@ public class LeverSwitchScr : MonoBehaviour
 	/// A Player entering lets physics move the valve; leaving freezes it again. Steam switches
 	/// match by name, not tag.
 	/// </summary>
-	public virtual new void OnTriggerEnter(Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.CompareTag("Player"))
 		{
@@ -64,7 +64,7 @@ public class LeverSwitchScr : MonoBehaviour
 		}
 	}
 
-	public virtual new void OnTriggerExit(Collider other)
+	public virtual void OnTriggerExit(Collider other)
 	{
 		if (other.gameObject.CompareTag("Player"))
 		{
@@ -91,7 +91,7 @@ public class LeverSwitchScr : MonoBehaviour
 	/// <summary>
 	/// Runs every physics step while Steam1Switch stays inside, moving Force1 0.1 units each step.
 	/// </summary>
-	public virtual new void OnTriggerStay(Collider other)
+	public virtual void OnTriggerStay(Collider other)
 	{
 		if (other.transform.name == "Steam1Switch")
 		{

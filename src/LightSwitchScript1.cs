@@ -19,7 +19,7 @@ public class LightSwitchScript1 : MonoBehaviour
 	/// Find skips inactive objects, so the lookups run before the lamp and papers are switched off;
 	/// later triggers rely on these stored references.
 	/// </summary>
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		HangignPointLight = GameObject.Find("HangignPointLight");
 		ExitLight = GameObject.Find("ExitLight");
@@ -34,7 +34,7 @@ public class LightSwitchScript1 : MonoBehaviour
 	/// <summary>
 	/// Lights stay on after the Player leaves; nothing here turns them off.
 	/// </summary>
-	public virtual new void OnTriggerEnter(Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.CompareTag("Player"))
 		{

@@ -13,7 +13,7 @@ public class LightSwitchScript2 : MonoBehaviour
 	/// Test is disabled with all its children, and the lookups come first because Find cannot see
 	/// inactive objects.
 	/// </summary>
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		ExitLamp = GameObject.Find("ExitLamp");
 		Test = GameObject.Find("Test");
@@ -21,7 +21,7 @@ public class LightSwitchScript2 : MonoBehaviour
 		Test.gameObject.SetActiveRecursively(false);
 	}
 
-	public virtual new void OnTriggerEnter(Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.CompareTag("Player"))
 		{

@@ -51,13 +51,13 @@ public class MainScript1 : MonoBehaviour
 	/// <summary>
 	/// The countdown is in frames, so the 200-frame splash lasts longer at low frame rates.
 	/// </summary>
-	public virtual new void Awake()
+	public virtual void Awake()
 	{
 		DontDestroyOnLoad(transform.gameObject);
 		delay = 200;
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		if (Application.loadedLevel == 0)
 		{
@@ -93,7 +93,7 @@ public class MainScript1 : MonoBehaviour
 	/// oldLevel starts at -1 so the first visit to scene 2 or 3 spawns its music, and changing
 	/// scenes lets a later return spawn it again.
 	/// </summary>
-	public virtual new void LateUpdate()
+	public virtual void LateUpdate()
 	{
 		if (Application.loadedLevel == 2 && oldLevel != Application.loadedLevel)
 		{
@@ -107,7 +107,7 @@ public class MainScript1 : MonoBehaviour
 		}
 	}
 
-	public virtual new void OnGUI()
+	public virtual void OnGUI()
 	{
 		if (Application.loadedLevel == 1)
 		{

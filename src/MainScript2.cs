@@ -46,7 +46,7 @@ public class MainScript2 : MonoBehaviour
 		oldLevel = -1;
 	}
 
-	public virtual new void Awake()
+	public virtual void Awake()
 	{
 		DontDestroyOnLoad(transform.gameObject);
 		delay = 200;
@@ -55,7 +55,7 @@ public class MainScript2 : MonoBehaviour
 	/// <summary>
 	/// Textures come from Resources by name, replacing anything set in the inspector.
 	/// </summary>
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		buttonLvl1 = (Texture)Resources.Load("buttonLvl1");
 		buttonLvl2 = (Texture)Resources.Load("buttonLvl2");
@@ -74,7 +74,7 @@ public class MainScript2 : MonoBehaviour
 	/// <summary>
 	/// Same splash countdown as the other controller: 200 frames, then scene 1 loads once.
 	/// </summary>
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		if (Application.loadedLevel == 0)
 		{
@@ -115,7 +115,7 @@ public class MainScript2 : MonoBehaviour
 		}
 	}
 
-	public virtual new void OnGUI()
+	public virtual void OnGUI()
 	{
 		if (Application.loadedLevel == 1)
 		{
