@@ -9,11 +9,11 @@ public class AudioDontDestroy10 : UnityEngine.MonoBehaviour
 		// other level.
 		if (UnityEngine.Application.loadedLevel != 10)
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+			UnityEngine.Object.Destroy(this.transform.gameObject);
 		}
 		if (UnityEngine.Application.loadedLevel == 10)
 		{
-			UnityEngine.Object.DontDestroyOnLoad(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+			UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
 		}
 	}
 }

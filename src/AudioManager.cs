@@ -9,17 +9,17 @@ public class AudioManager : UnityEngine.MonoBehaviour
 	public UnityEngine.Transform Audio3;
 	public virtual void Awake()
 	{
-		UnityEngine.Object.DontDestroyOnLoad(((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+		UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
 	}
 	public virtual void Update()
 	{
 		// Kept across loads from Awake; outside level 2, Audio2's object is destroyed while it is there.
 		if (UnityEngine.Application.loadedLevel != 2)
 		{
-			UnityEngine.MonoBehaviour.print(((object)"NOT2"));
+			UnityEngine.MonoBehaviour.print("NOT2");
 			if (this.Audio2)
 			{
-				UnityEngine.Object.Destroy(((UnityEngine.Component)this.Audio2).gameObject);
+				UnityEngine.Object.Destroy(this.Audio2.gameObject);
 			}
 		}
 	}

@@ -9,7 +9,7 @@ public class AutoRotate1 : UnityEngine.MonoBehaviour
 		// Turns speed degrees per frame about z, paused while Space is held.
 		if (!UnityEngine.Input.GetKey(UnityEngine.KeyCode.Space))
 		{
-			((UnityEngine.Component)this).transform.Rotate(((float)0), ((float)0), ((float)this.speed));
+			this.transform.Rotate(0f, 0f, this.speed);
 		}
 	}
 }

@@ -13,7 +13,7 @@ public class BallastTrigger : UnityEngine.MonoBehaviour
 	{
 		// BallastBlock entering sets Ballast on ZeroGTrigger1's GravityOffTrigger1, which stops
 		// Box1's drift there.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "BallastBlock")
+		if (other.transform.name == "BallastBlock")
 		{
 			object gravityTrigger1Call = UnityEngine.GameObject.Find("ZeroGTrigger1").GetComponent(typeof(GravityOffTrigger1));
 			RuntimeServices.SetProperty(gravityTrigger1Call, "Ballast", true);

@@ -8,7 +8,7 @@ public class ButtonScr1 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		UnityEngine.MonoBehaviour.print(((object)"MOUSE"));
-		((UnityEngine.Component)this).transform.Translate(((float)1), ((float)0), ((float)0));
+		UnityEngine.MonoBehaviour.print("MOUSE");
+		this.transform.Translate(1f, 0f, 0f);
 	}
 }

@@ -14,7 +14,7 @@ public class ClothesFallScr1 : UnityEngine.MonoBehaviour
 	{
 		// A Player-tagged collider entering hands both cloths to physics: gravity on, kinematic
 		// off, so they drop.
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.Cloth1.rigidbody.useGravity = true;
 			this.Cloth1.rigidbody.isKinematic = false;

@@ -11,10 +11,10 @@ public class Crate1Fall : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		// Only an object named Crate1 entering frees its rotation, letting physics turn it.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "Crate1")
+		if (other.transform.name == "Crate1")
 		{
 			this.Crate1.rigidbody.freezeRotation = false;
-			UnityEngine.MonoBehaviour.print(((object)"CRATE"));
+			UnityEngine.MonoBehaviour.print("CRATE");
 		}
 	}
 }

@@ -54,6 +54,6 @@ public class DialogTimer1 : UnityEngine.MonoBehaviour
 		{
 			this.TheEnd.gameObject.active = true;
 		}
-		UnityEngine.MonoBehaviour.print((object)this.delay);
+		UnityEngine.MonoBehaviour.print(this.delay);
 	}
 }

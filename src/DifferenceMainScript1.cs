@@ -9,10 +9,10 @@ public class DifferenceMainScript1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Rebuilt every frame; score 5 gives "Score5", with no separator between word and number.
-		this.scoreText = ((string)RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.op_Addition("Score", (object)this.score), typeof(string)));
+		this.scoreText = (string)RuntimeServices.Coerce(RuntimeServices.op_Addition("Score", this.score), typeof(string));
 	}
 	public virtual void OnGUI()
 	{
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)(190), (float)(10), (float)(100), (float)(20)), this.scoreText);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(190f, 10f, 100f, 20f), this.scoreText);
 	}
 }

@@ -12,18 +12,18 @@ public class Flap1Fall1 : UnityEngine.MonoBehaviour
 	{
 		// Flap1 has gravity only while a Player-tagged collider is inside; leaving switches it off
 		// again.
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
-			UnityEngine.MonoBehaviour.print(((object)"CLOSE"));
+			UnityEngine.MonoBehaviour.print("CLOSE");
 			this.Flap1.rigidbody.useGravity = true;
 		}
 	}
 	public virtual void OnTriggerExit(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.Flap1.rigidbody.useGravity = false;
-			UnityEngine.MonoBehaviour.print(((object)"OPEN"));
+			UnityEngine.MonoBehaviour.print("OPEN");
 		}
 	}
 }

@@ -11,7 +11,7 @@ public class Flap1Fall2 : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		// Entering and leaving both play testAnimation2; the stop check runs once, at entry.
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.Flap1.animation.Play("testAnimation2");
 			if (this.Flap1.animation["testAnimation2"].time == 30)
@@ -22,7 +22,7 @@ public class Flap1Fall2 : UnityEngine.MonoBehaviour
 	}
 	public virtual void OnTriggerExit(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.CompareTag("Player"))
+		if (other.gameObject.CompareTag("Player"))
 		{
 			this.Flap1.animation.Play("testAnimation2");
 		}

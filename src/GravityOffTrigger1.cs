@@ -14,7 +14,7 @@ public class GravityOffTrigger1 : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		// Box1 floats while inside: gravity goes off on entry and returns on exit.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "Box1")
+		if (other.transform.name == "Box1")
 		{
 			this.Box1.rigidbody.useGravity = false;
 			this.drift1 = true;
@@ -22,7 +22,7 @@ public class GravityOffTrigger1 : UnityEngine.MonoBehaviour
 	}
 	public virtual void OnTriggerExit(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "Box1")
+		if (other.transform.name == "Box1")
 		{
 			this.Box1.rigidbody.useGravity = true;
 		}
@@ -34,7 +34,7 @@ public class GravityOffTrigger1 : UnityEngine.MonoBehaviour
 		// set.
 		if (this.drift1 == value && !this.Ballast)
 		{
-			this.Box1.transform.Translate(((float)(((float)this.speed) * UnityEngine.Time.deltaTime)), ((float)0), ((float)(((float)this.speed) * UnityEngine.Time.deltaTime)));
+			this.Box1.transform.Translate(this.speed * UnityEngine.Time.deltaTime, 0f, this.speed * UnityEngine.Time.deltaTime);
 		}
 	}
 }

@@ -16,12 +16,12 @@ public class GravityOffTrigger2 : UnityEngine.MonoBehaviour
 	{
 		// Matched by name, so only EnterPlatform1 and RobotDead3 are affected; other colliders
 		// change nothing.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "EnterPlatform1")
+		if (other.transform.name == "EnterPlatform1")
 		{
 			this.EnterPlatform1.rigidbody.useGravity = false;
 			this.drift2 = true;
 		}
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "RobotDead3")
+		if (other.transform.name == "RobotDead3")
 		{
 			this.RobotDead3.rigidbody.useGravity = false;
 		}
@@ -30,11 +30,11 @@ public class GravityOffTrigger2 : UnityEngine.MonoBehaviour
 	{
 		// Gravity returns on exit for both, but drift2 stays set, so EnterPlatform1 keeps moving
 		// at -0.5 units per second along local z.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "EnterPlatform1")
+		if (other.transform.name == "EnterPlatform1")
 		{
 			this.EnterPlatform1.rigidbody.useGravity = true;
 		}
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "RobotDead3")
+		if (other.transform.name == "RobotDead3")
 		{
 			this.RobotDead3.rigidbody.useGravity = true;
 		}
@@ -44,7 +44,7 @@ public class GravityOffTrigger2 : UnityEngine.MonoBehaviour
 		bool value = true;
 		if (this.drift2 == value)
 		{
-			this.EnterPlatform1.transform.Translate(((float)0), ((float)0), ((float)(((float)this.speed) * UnityEngine.Time.deltaTime)));
+			this.EnterPlatform1.transform.Translate(0f, 0f, this.speed * UnityEngine.Time.deltaTime);
 		}
 	}
 }

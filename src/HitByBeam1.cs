@@ -15,9 +15,9 @@ public class HitByBeam1 : UnityEngine.MonoBehaviour
 	{
 		// Once metalBeam6 enters, PlatformZeroG3 gets gravity and Update also moves it down 2
 		// units per second locally; Fall is never reset here.
-		if (((UnityEngine.Object)((UnityEngine.Component)other).transform).name == "metalBeam6")
+		if (other.transform.name == "metalBeam6")
 		{
-			UnityEngine.MonoBehaviour.print(((object)"HIT"));
+			UnityEngine.MonoBehaviour.print("HIT");
 			this.PlatformZeroG3.rigidbody.useGravity = true;
 			this.Fall = true;
 		}
@@ -27,7 +27,7 @@ public class HitByBeam1 : UnityEngine.MonoBehaviour
 		bool value = true;
 		if (this.Fall == value)
 		{
-			this.PlatformZeroG3.transform.Translate(((float)0), ((float)(-2) * UnityEngine.Time.deltaTime), ((float)0));
+			this.PlatformZeroG3.transform.Translate(0f, -2 * UnityEngine.Time.deltaTime, 0f);
 		}
 	}
 }

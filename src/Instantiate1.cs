@@ -13,6 +13,6 @@ public class Instantiate1 : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		UnityEngine.Transform axis = default(UnityEngine.Transform);
-		axis = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Axis1, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		axis = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Axis1, this.transform.position, this.transform.rotation);
 	}
 }

@@ -8,13 +8,13 @@ public class KeyControl1 : UnityEngine.MonoBehaviour
 		// GetKeyDown fires once per press, so each press moves 0.2 units; holding does not repeat.
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.LeftArrow))
 		{
-			((UnityEngine.Component)this).transform.Translate(-0.2f, ((float)0), ((float)0));
-			UnityEngine.MonoBehaviour.print(((object)"left arrow"));
+			this.transform.Translate(-0.2f, 0f, 0f);
+			UnityEngine.MonoBehaviour.print("left arrow");
 		}
 		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.RightArrow))
 		{
-			((UnityEngine.Component)this).transform.Translate(0.2f, ((float)0), ((float)0));
-			UnityEngine.MonoBehaviour.print(((object)"right arrow"));
+			this.transform.Translate(0.2f, 0f, 0f);
+			UnityEngine.MonoBehaviour.print("right arrow");
 		}
 	}
 }

@@ -16,6 +16,6 @@ public class MousePick1 : UnityEngine.MonoBehaviour
 		// hides this object so it counts once.
 		object value = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score"), 1);
 		Boo.Lang.Runtime.RuntimeServices.SetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score", value);
-		((UnityEngine.Component)this).gameObject.active = false;
+		this.gameObject.active = false;
 	}
 }

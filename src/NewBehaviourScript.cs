@@ -6,14 +6,14 @@ public class NewBehaviourScript : UnityEngine.MonoBehaviour
 	public UnityEngine.Texture aTexture;
 	public virtual void OnGUI()
 	{
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(50), (float)(80), (float)(100), (float)(60)), this.aTexture);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50f, 80f, 100f, 60f), this.aTexture);
 		// Both buttons use the same texture and load scene 0; the first is drawn in the label
 		// style.
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(670), (float)(25), (float)(50), (float)(50)), this.aTexture, "label"))
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(670f, 25f, 50f, 50f), this.aTexture, "label"))
 		{
 			UnityEngine.Application.LoadLevel(0);
 		}
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(670), (float)(85), (float)(50), (float)(50)), this.aTexture))
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(670f, 85f, 50f, 50f), this.aTexture))
 		{
 			UnityEngine.Application.LoadLevel(0);
 		}
