@@ -186,7 +186,7 @@ public class MainScript4 : MonoBehaviour {
 
 	public virtual void OnGUI() {
 		if (Application.loadedLevel == 1) {
-			if (GUI.Button(new Rect((float)150, (float)380, (float)48, (float)48), buttonLvl1, "label")) {
+			if (GUI.Button(new Rect(150f, 380f, 48f, 48f), buttonLvl1, "label")) {
 				Application.LoadLevel(2);
 				// Resetting oldLevel to its start value -1 makes it differ from every scene's index,
 				// so the picked scene's music and stat fire again, whichever level the player left.
@@ -194,58 +194,58 @@ public class MainScript4 : MonoBehaviour {
 			}
 			// The && short-circuits, so a locked level's clickable button is never drawn. The
 			// greyed "b" texture is drawn in the same rect instead.
-			if (enableLevels >= 3 && GUI.Button(new Rect((float)200, (float)380, (float)48, (float)48), buttonLvl2, "label")) {
+			if (enableLevels >= 3 && GUI.Button(new Rect(200f, 380f, 48f, 48f), buttonLvl2, "label")) {
 				Application.LoadLevel(3);
 				oldLevel = -1;
 			}
 			// This is display only. The click result is ignored, so a locked button does nothing.
-			if (enableLevels < 3) GUI.Button(new Rect((float)200, (float)380, (float)48, (float)48), buttonLvl2b, "label");
-			if (enableLevels >= 4 && GUI.Button(new Rect((float)250, (float)380, (float)48, (float)48), buttonLvl3, "label")) {
+			if (enableLevels < 3) GUI.Button(new Rect(200f, 380f, 48f, 48f), buttonLvl2b, "label");
+			if (enableLevels >= 4 && GUI.Button(new Rect(250f, 380f, 48f, 48f), buttonLvl3, "label")) {
 				Application.LoadLevel(4);
 				oldLevel = -1;
 			}
-			if (enableLevels < 4) GUI.Button(new Rect((float)250, (float)380, (float)48, (float)48), buttonLvl3b, "label");
-			if (enableLevels >= 5 && GUI.Button(new Rect((float)300, (float)380, (float)48, (float)48), buttonLvl4, "label")) {
+			if (enableLevels < 4) GUI.Button(new Rect(250f, 380f, 48f, 48f), buttonLvl3b, "label");
+			if (enableLevels >= 5 && GUI.Button(new Rect(300f, 380f, 48f, 48f), buttonLvl4, "label")) {
 				Application.LoadLevel(5);
 				oldLevel = -1;
 			}
-			if (enableLevels < 5) GUI.Button(new Rect((float)300, (float)380, (float)48, (float)48), buttonLvl4b, "label");
-			if (enableLevels >= 6 && GUI.Button(new Rect((float)350, (float)380, (float)48, (float)48), buttonLvl5, "label")) {
+			if (enableLevels < 5) GUI.Button(new Rect(300f, 380f, 48f, 48f), buttonLvl4b, "label");
+			if (enableLevels >= 6 && GUI.Button(new Rect(350f, 380f, 48f, 48f), buttonLvl5, "label")) {
 				Application.LoadLevel(6);
 				oldLevel = -1;
 			}
-			if (enableLevels < 6) GUI.Button(new Rect((float)350, (float)380, (float)48, (float)48), buttonLvl5b, "label");
-			if (enableLevels >= 7 && GUI.Button(new Rect((float)400, (float)380, (float)48, (float)48), buttonLvl6, "label")) {
+			if (enableLevels < 6) GUI.Button(new Rect(350f, 380f, 48f, 48f), buttonLvl5b, "label");
+			if (enableLevels >= 7 && GUI.Button(new Rect(400f, 380f, 48f, 48f), buttonLvl6, "label")) {
 				Application.LoadLevel(7);
 				oldLevel = -1;
 			}
-			if (enableLevels < 7) GUI.Button(new Rect((float)400, (float)380, (float)48, (float)48), buttonLvl6b, "label");
-			if (enableLevels >= 8 && GUI.Button(new Rect((float)450, (float)380, (float)48, (float)48), buttonLvl7, "label")) {
+			if (enableLevels < 7) GUI.Button(new Rect(400f, 380f, 48f, 48f), buttonLvl6b, "label");
+			if (enableLevels >= 8 && GUI.Button(new Rect(450f, 380f, 48f, 48f), buttonLvl7, "label")) {
 				Application.LoadLevel(8);
 				oldLevel = -1;
 			}
-			if (enableLevels < 8) GUI.Button(new Rect((float)450, (float)380, (float)48, (float)48), buttonLvl7b, "label");
-			if (enableLevels >= 9 && GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl8, "label")) {
+			if (enableLevels < 8) GUI.Button(new Rect(450f, 380f, 48f, 48f), buttonLvl7b, "label");
+			if (enableLevels >= 9 && GUI.Button(new Rect(500f, 380f, 48f, 48f), buttonLvl8, "label")) {
 				Application.LoadLevel(9);
 				oldLevel = -1;
 			}
-			if (enableLevels < 9) GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl8b, "label");
-			if (enableLevels >= 10 && GUI.Button(new Rect((float)550, (float)380, (float)48, (float)48), buttonLvl9, "label")) {
+			if (enableLevels < 9) GUI.Button(new Rect(500f, 380f, 48f, 48f), buttonLvl8b, "label");
+			if (enableLevels >= 10 && GUI.Button(new Rect(550f, 380f, 48f, 48f), buttonLvl9, "label")) {
 				Application.LoadLevel(10);
 				oldLevel = -1;
 			}
-			if (enableLevels < 10) GUI.Button(new Rect((float)550, (float)380, (float)48, (float)48), buttonLvl9b, "label");
-			if (enableLevels >= 11 && GUI.Button(new Rect((float)600, (float)380, (float)48, (float)48), buttonLvl10, "label")) {
+			if (enableLevels < 10) GUI.Button(new Rect(550f, 380f, 48f, 48f), buttonLvl9b, "label");
+			if (enableLevels >= 11 && GUI.Button(new Rect(600f, 380f, 48f, 48f), buttonLvl10, "label")) {
 				Application.LoadLevel(11);
 				oldLevel = -1;
 			}
-			if (enableLevels < 11) GUI.Button(new Rect((float)600, (float)380, (float)48, (float)48), buttonLvl10b, "label");
+			if (enableLevels < 11) GUI.Button(new Rect(600f, 380f, 48f, 48f), buttonLvl10b, "label");
 		}
 		if (Application.loadedLevel > 1) {
-			if (GUI.Button(new Rect((float)730, (float)10, (float)100, (float)50), buttonMenu1, "label")) Application.LoadLevel(1);
+			if (GUI.Button(new Rect(730f, 10f, 100f, 50f), buttonMenu1, "label")) Application.LoadLevel(1);
 			// Restart reloads the same index without touching oldLevel, so music and stats do not
 			// repeat on restart, unlike a menu pick.
-			if (GUI.Button(new Rect((float)640, (float)10, (float)100, (float)50), buttonRestart, "label")) Application.LoadLevel(Application.loadedLevel);
+			if (GUI.Button(new Rect(640f, 10f, 100f, 50f), buttonRestart, "label")) Application.LoadLevel(Application.loadedLevel);
 		}
 	}
 

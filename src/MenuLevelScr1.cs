@@ -11,7 +11,7 @@ public class MenuLevelScr1 : MonoBehaviour {
 
 	public virtual void OnGUI() {
 		// This goes back to scene 0, the splash, not the menu.
-		if (GUI.Button(new Rect((float)670, (float)20, (float)100, (float)30), "RESTART")) Application.LoadLevel(0);
+		if (GUI.Button(new Rect(670f, 20f, 100f, 30f), "RESTART")) Application.LoadLevel(0);
 	}
 
 	public virtual void Main() {

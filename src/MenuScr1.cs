@@ -55,21 +55,21 @@ public class MenuScr1 : MonoBehaviour {
 		if (Application.loadedLevel == 1) {
 			// Scene index equals level number plus 1. Positions step by 50 px for 48 px icons,
 			// which leaves a 2 px gap.
-			if (GUI.Button(new Rect((float)150, (float)380, (float)48, (float)48), buttonLvl1, "label")) Application.LoadLevel(2);
-			if (GUI.Button(new Rect((float)200, (float)380, (float)48, (float)48), buttonLvl2, "label")) Application.LoadLevel(3);
-			if (GUI.Button(new Rect((float)250, (float)380, (float)48, (float)48), buttonLvl3, "label")) Application.LoadLevel(4);
-			if (GUI.Button(new Rect((float)300, (float)380, (float)48, (float)48), buttonLvl4, "label")) Application.LoadLevel(5);
-			if (GUI.Button(new Rect((float)350, (float)380, (float)48, (float)48), buttonLvl5, "label")) Application.LoadLevel(6);
-			if (GUI.Button(new Rect((float)400, (float)380, (float)48, (float)48), buttonLvl6, "label")) Application.LoadLevel(7);
-			if (GUI.Button(new Rect((float)450, (float)380, (float)48, (float)48), buttonLvl7, "label")) Application.LoadLevel(8);
-			if (GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl8, "label")) Application.LoadLevel(9);
-			if (GUI.Button(new Rect((float)550, (float)380, (float)48, (float)48), buttonLvl9, "label")) Application.LoadLevel(10);
-			if (GUI.Button(new Rect((float)600, (float)380, (float)48, (float)48), buttonLvl10, "label")) Application.LoadLevel(11);
+			if (GUI.Button(new Rect(150f, 380f, 48f, 48f), buttonLvl1, "label")) Application.LoadLevel(2);
+			if (GUI.Button(new Rect(200f, 380f, 48f, 48f), buttonLvl2, "label")) Application.LoadLevel(3);
+			if (GUI.Button(new Rect(250f, 380f, 48f, 48f), buttonLvl3, "label")) Application.LoadLevel(4);
+			if (GUI.Button(new Rect(300f, 380f, 48f, 48f), buttonLvl4, "label")) Application.LoadLevel(5);
+			if (GUI.Button(new Rect(350f, 380f, 48f, 48f), buttonLvl5, "label")) Application.LoadLevel(6);
+			if (GUI.Button(new Rect(400f, 380f, 48f, 48f), buttonLvl6, "label")) Application.LoadLevel(7);
+			if (GUI.Button(new Rect(450f, 380f, 48f, 48f), buttonLvl7, "label")) Application.LoadLevel(8);
+			if (GUI.Button(new Rect(500f, 380f, 48f, 48f), buttonLvl8, "label")) Application.LoadLevel(9);
+			if (GUI.Button(new Rect(550f, 380f, 48f, 48f), buttonLvl9, "label")) Application.LoadLevel(10);
+			if (GUI.Button(new Rect(600f, 380f, 48f, 48f), buttonLvl10, "label")) Application.LoadLevel(11);
 		}
 		if (Application.loadedLevel > 1) {
-			if (GUI.Button(new Rect((float)730, (float)10, (float)100, (float)50), buttonMenu1, "label")) Application.LoadLevel(1);
+			if (GUI.Button(new Rect(730f, 10f, 100f, 50f), buttonMenu1, "label")) Application.LoadLevel(1);
 			// Restarts by reloading the current scene index.
-			if (GUI.Button(new Rect((float)640, (float)10, (float)100, (float)50), buttonRestart, "label")) Application.LoadLevel(Application.loadedLevel);
+			if (GUI.Button(new Rect(640f, 10f, 100f, 50f), buttonRestart, "label")) Application.LoadLevel(Application.loadedLevel);
 		}
 	}
 

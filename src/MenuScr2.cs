@@ -10,7 +10,7 @@ public class MenuScr2 : MonoBehaviour {
 	public virtual void OnGUI() {
 		// Level 10 is scene 11. buttonLvl10 is not loaded here, so it must be assigned in the
 		// inspector.
-		if (GUI.Button(new Rect((float)500, (float)380, (float)48, (float)48), buttonLvl10, "label")) Application.LoadLevel(11);
+		if (GUI.Button(new Rect(500f, 380f, 48f, 48f), buttonLvl10, "label")) Application.LoadLevel(11);
 	}
 
 	public virtual void Main() {
