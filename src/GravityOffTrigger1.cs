@@ -29,10 +29,9 @@ public class GravityOffTrigger1 : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool value = true;
 		// Nothing here clears drift1, so Box1 keeps drifting along local x and z until Ballast is
 		// set.
-		if (this.drift1 == value && !this.Ballast)
+		if (this.drift1 && !this.Ballast)
 		{
 			this.Box1.transform.Translate(this.speed * UnityEngine.Time.deltaTime, 0f, this.speed * UnityEngine.Time.deltaTime);
 		}

@@ -41,8 +41,7 @@ public class GravityOffTrigger2 : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool value = true;
-		if (this.drift2 == value)
+		if (this.drift2)
 		{
 			this.EnterPlatform1.transform.Translate(0f, 0f, this.speed * UnityEngine.Time.deltaTime);
 		}

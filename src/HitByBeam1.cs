@@ -24,8 +24,7 @@ public class HitByBeam1 : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool value = true;
-		if (this.Fall == value)
+		if (this.Fall)
 		{
 			this.PlatformZeroG3.transform.Translate(0f, -2 * UnityEngine.Time.deltaTime, 0f);
 		}

@@ -12,7 +12,6 @@ public class Instantiate1 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		UnityEngine.Transform axis = default(UnityEngine.Transform);
-		axis = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Axis1, this.transform.position, this.transform.rotation);
+		UnityEngine.Object.Instantiate(this.Axis1, this.transform.position, this.transform.rotation);
 	}
 }

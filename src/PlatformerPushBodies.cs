@@ -32,7 +32,7 @@ public class PlatformerPushBodies : MonoBehaviour
         }
         // Layer 8 gives mask 256, and pushLayers of -1 sets every bit, so all layers are pushed by
         // default.
-        var bodyLayerMask = 1 << (body.gameObject.layer & 0x1F);
+        var bodyLayerMask = 1 << body.gameObject.layer;
         if ((bodyLayerMask & pushLayers.value) == 0)
         {
             return;
@@ -43,9 +43,7 @@ public class PlatformerPushBodies : MonoBehaviour
         {
             return;
         }
-        Vector3 pushDir;
-        Vector3 moveDirection = hit.moveDirection;
-        pushDir = new Vector3(moveDirection.x, 0, moveDirection.z);
+        Vector3 pushDir = new Vector3(hit.moveDirection.x, 0, hit.moveDirection.z);
         body.velocity = pushDir * pushPower * Mathf.Min(controller.GetSpeed(), controller.movement.walkSpeed);
     }
 

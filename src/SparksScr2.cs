@@ -41,9 +41,7 @@ public class SparksScr2 : MonoBehaviour
 
     public virtual void Update()
     {
-        System.Boolean expected = true;
-        System.Boolean isCountingDown = restartCountdown == expected;
-        if (isCountingDown)
+        if (restartCountdown)
         {
             delay = checked(delay - 1);
             print(delay);

@@ -22,11 +22,9 @@ public class platformMoveTrigger : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        System.Boolean expected = true;
         // This only acts while the platform is moving, so player entries after it stops change
         // nothing.
-        System.Boolean platformIsMoving = platformMoverY.isMoving == expected;
-        if (platformIsMoving)
+        if (platformMoverY.isMoving)
         {
             if (other.CompareTag("Player"))
             {
