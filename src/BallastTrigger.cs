@@ -15,8 +15,8 @@ public class BallastTrigger : UnityEngine.MonoBehaviour
 		// Box1's drift there.
 		if (other.transform.name == "BallastBlock")
 		{
-			object gravityTrigger1Call = UnityEngine.GameObject.Find("ZeroGTrigger1").GetComponent(typeof(GravityOffTrigger1));
-			RuntimeServices.SetProperty(gravityTrigger1Call, "Ballast", true);
+			object gravityOffTrigger = UnityEngine.GameObject.Find("ZeroGTrigger1").GetComponent(typeof(GravityOffTrigger1));
+			RuntimeServices.SetProperty(gravityOffTrigger, "Ballast", true);
 		}
 	}
 }

@@ -14,8 +14,8 @@ public class MousePick1 : UnityEngine.MonoBehaviour
 	{
 		// Each click lowers the MainScript score by one through late-bound property access, then
 		// hides this object so it counts once.
-		object value = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score"), 1);
-		Boo.Lang.Runtime.RuntimeServices.SetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score", value);
+		object loweredScore = RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score"), 1);
+		RuntimeServices.SetProperty(UnityEngine.GameObject.Find("MainScript").GetComponent(typeof(DifferenceMainScript1)), "score", loweredScore);
 		this.gameObject.active = false;
 	}
 }
