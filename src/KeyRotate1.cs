@@ -25,7 +25,7 @@ public class KeyRotate1 : MonoBehaviour
 		}
 		if (Input.GetKey(KeyCode.RightArrow))
 		{
-			transform.Rotate(0f,0 - speed,0f);
+			transform.Rotate(0f,-speed,0f);
 			print("right arrow");
 		}
 		if (Input.GetKey(KeyCode.UpArrow))
@@ -35,7 +35,7 @@ public class KeyRotate1 : MonoBehaviour
 		}
 		if (Input.GetKey(KeyCode.DownArrow))
 		{
-			transform.Rotate(0 - speed,0f,0f);
+			transform.Rotate(-speed,0f,0f);
 			print("down arrow");
 		}
 	}

@@ -40,7 +40,7 @@ public class SmoothLookAt : MonoBehaviour
     public virtual void Start()
     {
         // Freezing rotation stops physics from fighting the scripted facing.
-        if ((bool)rigidbody)
+        if (rigidbody)
         {
             rigidbody.freezeRotation = true;
         }

@@ -16,7 +16,7 @@ public class Translate1 : MonoBehaviour
     public virtual void Update()
     {
         // Moves along local x at speed units per second, without limit.
-        transform.Translate(speed * Time.deltaTime, (0), 0);
+        transform.Translate(speed * Time.deltaTime, 0, 0);
     }
 
     public virtual void Main()

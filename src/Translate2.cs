@@ -18,7 +18,7 @@ public class Translate2 : MonoBehaviour
 
     public virtual void Update()
     {
-        transform.Translate(speed * Time.deltaTime, (0), 0);
+        transform.Translate(speed * Time.deltaTime, 0, 0);
         // The check runs after moving, so the object can pass limit by one frame's step.
         if (!(transform.position.x <= limit))
         {

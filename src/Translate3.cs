@@ -19,10 +19,10 @@ public class Translate3 : MonoBehaviour
 
     public virtual void Update()
     {
-        transform.Translate(speed * Time.deltaTime, (0), 0);
+        transform.Translate(speed * Time.deltaTime, 0, 0);
         // The other object gets the same per-frame step, so both move in lockstep along their own
         // local x.
-        other.transform.Translate(speed * Time.deltaTime, (0), 0);
+        other.transform.Translate(speed * Time.deltaTime, 0, 0);
         other2.particleEmitter.emit = true;
     }
 
