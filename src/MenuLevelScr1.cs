@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class MenuLevelScr1 : MonoBehaviour {
-	public MenuLevelScr1() {
-	}
 	public virtual void Awake() {
 		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 	}

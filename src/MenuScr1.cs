@@ -32,8 +32,6 @@ public class MenuScr1 : MonoBehaviour {
 
 	public Texture buttonRestart;
 
-	public MenuScr1() {
-	}
 	public virtual void Awake() {
 		UnityEngine.Object.DontDestroyOnLoad(transform.gameObject);
 		// 200 frames on the splash before the menu loads.

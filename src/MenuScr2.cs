@@ -5,8 +5,6 @@ using UnityEngine;
 public class MenuScr2 : MonoBehaviour {
 	public Texture buttonLvl10;
 
-	public MenuScr2() {
-	}
 	public virtual void OnGUI() {
 		// Level 10 is scene 11. buttonLvl10 is not loaded here, so it must be assigned in the
 		// inspector.

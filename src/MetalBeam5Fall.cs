@@ -8,8 +8,6 @@ using UnityEngine;
 public class MetalBeam5Fall : MonoBehaviour {
 	public GameObject metalBeam5;
 
-	public MetalBeam5Fall() {
-	}
 	public virtual void Start() {
 		// The name lookup runs once at Start, so the object named metalBeam5 must already exist
 		// then.
