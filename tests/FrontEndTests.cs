@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 8: splash, level menu, locks, level buttons, music, textures, portal, restart.</summary>
+/// <summary>Splash, level menu, locks, level buttons, music, textures, portal, restart.</summary>
 public class FrontEndTests : Build
 {
 	public static TheoryData<Type> Controllers = new TheoryData<Type> { typeof(MainScript1), typeof(MainScript2), typeof(MainScript3), typeof(MainScript4), typeof(MenuScr1) };

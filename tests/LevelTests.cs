@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 to 22: what the scripts in the levels do.</summary>
+/// <summary>What the scripts in the levels do.</summary>
 public class LevelTests : Build
 {
 	[Fact]
