@@ -60,7 +60,7 @@ public class KongregateAPI : MonoBehaviour
 				GUILayout.Label("Not Connected");
 			}
 			GUILayout.BeginHorizontal();
-			stat = GUILayout.TextField(stat, new GUILayoutOption[]{GUILayout.Width(100f)});
+			stat = GUILayout.TextField(stat, GUILayout.Width(100f));
 			if (GUILayout.Button("-"))
 			{
 				// Clamped so the value submitted is never negative.
@@ -73,7 +73,7 @@ public class KongregateAPI : MonoBehaviour
 			}
 			if (GUILayout.Button("sumbit stat!"))
 			{
-				Application.ExternalCall("kongregate.stats.submit", new object[]{stat, statValue});
+				Application.ExternalCall("kongregate.stats.submit", stat, statValue);
 			}
 			GUILayout.EndHorizontal();
 		}

@@ -132,54 +132,54 @@ public class MainScript4 : MonoBehaviour {
 			UnityEngine.Object.Instantiate(Audio2, transform.position, transform.rotation);
 			// The stat value is the level number, which is the scene index minus 1. ExternalCall
 			// only reaches the host page in a web player build.
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 1});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 1);
 			// This is set after the submit, so the stat fires once per entry into a different
 			// scene. Restarting a level does not resend it.
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 3 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio3, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 2});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 2);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 4 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio4, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 3});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 3);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 5 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio5, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 4});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 4);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 6 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio6, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 5});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 5);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 7 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio7, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 6});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 6);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 8 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio8, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 7});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 7);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 9 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio9, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 8});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 8);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 10 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio10, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 9});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 9);
 			oldLevel = Application.loadedLevel;
 		}
 		if (Application.loadedLevel == 11 && oldLevel != Application.loadedLevel) {
 			UnityEngine.Object.Instantiate(Audio11, transform.position, transform.rotation);
-			Application.ExternalCall("kongregate.stats.submit", new object[] {"LevelCompleted", 10});
+			Application.ExternalCall("kongregate.stats.submit", "LevelCompleted", 10);
 			oldLevel = Application.loadedLevel;
 		}
 	}
